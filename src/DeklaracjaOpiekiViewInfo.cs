@@ -1,0 +1,48 @@
+using Soneta.Business;
+using Soneta.Kadry;
+using Soneta.Types;
+using Soneta.Business.UI;
+using dorbenor.kwestionariusze;
+using dorbenor.kwestionariusze.Model;
+
+namespace dorbenor.kwestionariusze.UI;
+
+/// <summary>
+/// Office list of care declarations, filtered by the toolbar period and, optionally, by employee.
+/// </summary>
+public class DeklaracjaOpiekiViewInfo : ViewInfo
+{
+    public DeklaracjaOpiekiViewInfo()
+    {
+        ResourceName = "DeklaracjaOpieki";
+        // Each entry must match ViewInfo+params-class.property, or the toolbar field does not
+        // bind.
+        ToolbarContext = new[] {$"{nameof(DeklaracjaOpiekiViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Okres)}", $"{nameof(DeklaracjaOpiekiViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Pracownik)}"};
+    }
+    
+    private void InitContext(object sender, ContextEventArgs args)
+    {
+        // An existing params object is kept so the user's filter survives.
+        if (!args.Context.Contains(typeof(KwestionariuszViewParams)))
+            args.Context.Set(new KwestionariuszViewParams(args.Context));
+    }
+
+    private void CreateView(object sender, CreateViewEventArgs args)
+    {
+        // No params in the context means no view is created.
+        if (!args.Context.Get(out KwestionariuszViewParams pars))
+            return;
+        
+        args.View = ViewCreate(pars);
+    }
+
+    protected View ViewCreate(KwestionariuszViewParams pars)
+    {
+        var module = KwestionariuszModuleModule.GetInstance(pars.Session);
+        var cond = RowCondition.Empty;
+        cond &= new FieldCondition.Contain(nameof(DeklaracjaOpieki.Data), pars.Okres);
+        // A null employee switches to the workflow index, so all employees' rows are listed.
+        return pars.Pracownik != null ? module.DeklaracjeOpieki.WgPracownik[pars.Pracownik][cond].CreateView() 
+                                      : module.DeklaracjeOpieki.WgWFWorkflow[cond].CreateView();
+    }
+}

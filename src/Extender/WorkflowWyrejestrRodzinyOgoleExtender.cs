@@ -1,0 +1,28 @@
+using Soneta.Business;
+using Soneta.Business.App;
+using Soneta.Workflow;
+using dorbenor.kwestionariusze.Model;
+namespace dorbenor.kwestionariusze.UI.Extender
+{
+	/// <summary>
+	/// Lets a workflow form show the family deregistration linked to the current workflow.
+	/// </summary>
+	public class WorkflowWyrejestrRodzinyOgoleExtender
+	{
+		[Context]
+		public Context Context { get; set; }
+
+		[Context]
+		public WFWorkflow Workflow { get; set; }
+
+		public WyrejestrRodziny WyrejestrRodziny
+		{
+			get
+			{
+				// The deregistration is looked up through the WgWFWorkflow key of the current
+				// workflow.
+				return KwestionariuszModuleModule.GetInstance(Context).WyrejestrRodz.WgWFWorkflow[Workflow];
+			}
+		}
+	}
+}

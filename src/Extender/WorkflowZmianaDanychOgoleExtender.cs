@@ -1,0 +1,25 @@
+using Soneta.Business;
+using Soneta.Workflow;
+using dorbenor.kwestionariusze.Model;
+
+namespace dorbenor.kwestionariusze.UI.Extender
+{
+    public class WorkflowZmianaDanychOgoleExtender
+    {
+        [Context]
+        public Context Context { get; set; }
+
+        [Context]
+        public WFWorkflow Workflow { get; set; }
+
+        public ZmianaDanych ZmianaDanych
+        {
+            get
+            {
+                // Looks up the data change linked to the injected workflow on every read. Nothing
+                // is cached, so it always matches the current Workflow.
+                return KwestionariuszModuleModule.GetInstance(Context).ZmianyDanych.WgWFWorkflow[Workflow];
+            }
+        }
+    }
+}

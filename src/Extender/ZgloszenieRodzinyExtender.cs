@@ -1,0 +1,31 @@
+using Soneta.Business;
+using Soneta.Kadry;
+using dorbenor.kwestionariusze.Model;
+
+namespace dorbenor.kwestionariusze.UI.Extender
+{
+    public class ZgloszenieRodzinyExtender
+    {
+        [Context]
+        public Session Session { get; set; }
+
+        [Context]
+        public Soneta.Business.App.Login Login { get; set; }
+
+        [Context]
+        public PracHistoria PracHistoria { get; set; }
+
+        public ViewInfo View()
+        {
+            ViewInfo wi = new ViewInfo();
+            wi.CreateView += delegate (object sender, CreateViewEventArgs args)
+            {
+                var i = KwestionariuszModuleModule.GetInstance(Session);
+                // Deferred until the view is created. It lists family notifications for the
+                // employee behind the PracHistoria in context at that moment.
+                args.View = i.ZgloszeniaRodz.WgPracownik[PracHistoria.Pracownik].CreateView();
+            };
+            return wi;
+        }
+    }
+}

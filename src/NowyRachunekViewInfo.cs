@@ -1,0 +1,49 @@
+using Soneta.Business;
+using Soneta.Kadry;
+using Soneta.Types;
+using Soneta.Business.UI;
+using dorbenor.kwestionariusze;
+using dorbenor.kwestionariusze.Model;
+
+namespace dorbenor.kwestionariusze.UI;
+
+/// <summary>
+/// Office list of new-bank-account forms, filtered by the toolbar period and, optionally, by
+/// employee.
+/// </summary>
+public class NowyRachunekViewInfo : ViewInfo
+{
+    public NowyRachunekViewInfo()
+    {
+        ResourceName = "NowyRachunek";
+        // Each entry must match ViewInfo+params-class.property, or the toolbar field does not
+        // bind.
+        ToolbarContext = new[] {$"{nameof(NowyRachunekViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Okres)}", $"{nameof(NowyRachunekViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Pracownik)}"};
+    }
+    
+    private void InitContext(object sender, ContextEventArgs args)
+    {
+        // An existing params object is kept so the user's filter survives.
+        if (!args.Context.Contains(typeof(KwestionariuszViewParams)))
+            args.Context.Set(new KwestionariuszViewParams(args.Context));
+    }
+
+    private void CreateView(object sender, CreateViewEventArgs args)
+    {
+        // No params in the context means no view is created.
+        if (!args.Context.Get(out KwestionariuszViewParams pars))
+            return;
+        
+        args.View = ViewCreate(pars);
+    }
+
+    protected View ViewCreate(KwestionariuszViewParams pars)
+    {
+        var module = KwestionariuszModuleModule.GetInstance(pars.Session);
+        var cond = RowCondition.Empty;
+        cond &= new FieldCondition.Contain(nameof(NowyRachunek.Data), pars.Okres);
+        // A null employee switches to the workflow index, so all employees' rows are listed.
+        return pars.Pracownik != null ? module.NowyRach.WgPracownik[pars.Pracownik][cond].CreateView() 
+                                      : module.NowyRach.WgWFWorkflow[cond].CreateView();
+    }
+}
