@@ -18,6 +18,8 @@ public class KosztPrzychodViewInfo : ViewInfo
         // Each entry must match ViewInfo+params-class.property, or the toolbar field does not
         // bind.
         ToolbarContext = new[] {$"{nameof(KosztPrzychodViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Okres)}", $"{nameof(KosztPrzychodViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Pracownik)}"};
+        base.InitContext += InitContext;
+        base.CreateView += CreateView;
     }
     
     private void InitContext(object sender, ContextEventArgs args)

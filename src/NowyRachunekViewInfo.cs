@@ -19,6 +19,8 @@ public class NowyRachunekViewInfo : ViewInfo
         // Each entry must match ViewInfo+params-class.property, or the toolbar field does not
         // bind.
         ToolbarContext = new[] {$"{nameof(NowyRachunekViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Okres)}", $"{nameof(NowyRachunekViewInfo)}+{nameof(KwestionariuszViewParams)}.{nameof(KwestionariuszViewParams.Pracownik)}"};
+        base.InitContext += InitContext;
+        base.CreateView += CreateView;
     }
     
     private void InitContext(object sender, ContextEventArgs args)

@@ -15,6 +15,8 @@ namespace dorbenor.kwestionariusze.UI
     {
       ResourceName = "OswiadczePrzychod";
       ToolbarContext = new string[] { "OswiadczePrzychodViewInfo+KwestionariuszViewParams.Okres", "OswiadczePrzychodViewInfo+KwestionariuszViewParams.Pracownik" };
+      base.InitContext += new Soneta.Business.ContextEventHandler(this.InitContext);
+      base.CreateView += new Soneta.Business.CreateViewEventHandler(this.CreateView);
     }
 
     void InitContext(object sender, ContextEventArgs args)

@@ -15,6 +15,8 @@ namespace dorbenor.kwestionariusze.UI
     {
       ResourceName = "OswiadczeniePIT2";
       ToolbarContext = new string[] { "OswiadczeniePIT2ViewInfo+KwestionariuszViewParams.Okres", "OswiadczeniePIT2ViewInfo+KwestionariuszViewParams.Pracownik" };
+      base.InitContext += new Soneta.Business.ContextEventHandler(this.InitContext);
+      base.CreateView += new Soneta.Business.CreateViewEventHandler(this.CreateView);
     }
 
     void InitContext(object sender, ContextEventArgs args)

@@ -14,6 +14,8 @@ namespace dorbenor.kwestionariusze.UI
     {
       ResourceName = "OswiadczenieZlec";
       ToolbarContext = new string[] { "OswiadczenieZlecViewInfo+KwestionariuszViewParams.Okres", "OswiadczenieZlecViewInfo+KwestionariuszViewParams.Pracownik" };
+      base.InitContext += new Soneta.Business.ContextEventHandler(this.InitContext);
+      base.CreateView += new Soneta.Business.CreateViewEventHandler(this.CreateView);
     }
 
     void InitContext(object sender, ContextEventArgs args)

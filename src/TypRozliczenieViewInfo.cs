@@ -62,6 +62,8 @@ namespace dorbenor.kwestionariusze.UI
     {
       ResourceName = "TypRozliczenie";
       ToolbarContext = new string[] { "TypRozliczenieViewInfo+KwestionariuszViewParams.Okres", "TypRozliczenieViewInfo+KwestionariuszViewParams.Pracownik" };
+      base.InitContext += new Soneta.Business.ContextEventHandler(this.InitContext);
+      base.CreateView += new Soneta.Business.CreateViewEventHandler(this.CreateView);
     }
 
     void InitContext(object sender, ContextEventArgs args)

@@ -62,6 +62,8 @@ namespace dorbenor.kwestionariusze.UI
     {
       ResourceName = "UprawnieniaRodz";
       ToolbarContext = new string[] { "UprawnieniaRodzViewInfo+KwestionariuszViewParams.Okres", "UprawnieniaRodzViewInfo+KwestionariuszViewParams.Pracownik" };
+      base.InitContext += new Soneta.Business.ContextEventHandler(this.InitContext);
+      base.CreateView += new Soneta.Business.CreateViewEventHandler(this.CreateView);
     }
 
     void InitContext(object sender, ContextEventArgs args)

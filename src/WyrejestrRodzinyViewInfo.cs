@@ -63,6 +63,8 @@ namespace dorbenor.kwestionariusze.UI
     {
       ResourceName = "WyrejestrRodziny";
       ToolbarContext = new string[] { "WyrejestrRodzinyViewInfo+KwestionariuszViewParams.Okres", "WyrejestrRodzinyViewInfo+KwestionariuszViewParams.Pracownik" };
+      base.InitContext += new Soneta.Business.ContextEventHandler(this.InitContext);
+      base.CreateView += new Soneta.Business.CreateViewEventHandler(this.CreateView);
     }
 
     void InitContext(object sender, ContextEventArgs args)

@@ -61,6 +61,8 @@ namespace dorbenor.kwestionariusze.UI
     {
       ResourceName = "Zaswiadczenie";
       ToolbarContext = new string[] { "ZaswiadczenieViewInfo+KwestionariuszViewParams.Okres", "ZaswiadczenieViewInfo+KwestionariuszViewParams.Pracownik" };
+      base.InitContext += new Soneta.Business.ContextEventHandler(this.InitContext);
+      base.CreateView += new Soneta.Business.CreateViewEventHandler(this.CreateView);
     }
 
     void InitContext(object sender, ContextEventArgs args)

@@ -20,6 +20,8 @@ namespace dorbenor.kwestionariusze.UI
                 "ZaswiadczenieZatViewInfo+KwestionariuszViewParams.Okres",
                 "ZaswiadczenieZatViewInfo+KwestionariuszViewParams.Pracownik"
             };
+            base.InitContext += this.InitContext;
+            base.CreateView += this.CreateView;
         }
 
         private void InitContext(object sender, ContextEventArgs args)

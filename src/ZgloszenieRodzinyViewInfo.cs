@@ -19,6 +19,8 @@ namespace dorbenor.kwestionariusze.UI
 				"ZgloszenieRodzinyViewInfo+KwestionariuszViewParams.Okres",
 				"ZgloszenieRodzinyViewInfo+KwestionariuszViewParams.Pracownik"
 			};
+			base.InitContext += this.InitContext;
+			base.CreateView += this.CreateView;
 		}
 
 		private void InitContext(object sender, ContextEventArgs args)

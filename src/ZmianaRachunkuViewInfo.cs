@@ -19,6 +19,8 @@ namespace dorbenor.kwestionariusze.UI
 				"ZmianaRachunkuViewInfo+KwestionariuszViewParams.Okres",
 				"ZmianaRachunkuViewInfo+KwestionariuszViewParams.Pracownik"
 			};
+			base.InitContext += this.InitContext;
+			base.CreateView += this.CreateView;
 		}
 
 		private void InitContext(object sender, ContextEventArgs args)
