@@ -9,9 +9,9 @@ namespace dorbenor.kwestionariusze.UI
   /// Staff list of income statements, filtered by period and optionally by one employee. The
   /// toolbar entries bind the Okres and Pracownik fields of the parameters object.
   /// </summary>
-  public class OswiadPrzychodViewInfo : ViewInfo
+  public class OswiadczePrzychodViewInfo : ViewInfo
   {
-    public OswiadPrzychodViewInfo()
+    public OswiadczePrzychodViewInfo()
     {
       ResourceName = "OswiadczePrzychod";
       ToolbarContext = new string[] { "OswiadczePrzychodViewInfo+KwestionariuszViewParams.Okres", "OswiadczePrzychodViewInfo+KwestionariuszViewParams.Pracownik" };

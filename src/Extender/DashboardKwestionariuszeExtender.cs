@@ -666,12 +666,12 @@ namespace dorbenor.kwestionariusze.UI.Extender
         #endregion
         #region NewZgodaWysylkiDekl
         /// <summary>
-        /// The open-request check here reads the NowyPrac records, the same ones NewNowyPracownik
-        /// checks, while it starts workflow K0019.
+        /// The open-request check reads the employee's ZgodyWysylkiDekl records before it starts
+        /// workflow K0019.
         /// </summary>
         public object NewZgodaWysylkiDekl()
         {
-            if (!Session.GetKwestionariuszModule().NowyPrac.WgPracownik[Pracownik].ToList().Where(x => x.WFWorkflow.IsClosed == false).ToList().Any())
+            if (!Session.GetKwestionariuszModule().ZgodyWysylkiDekl.WgPracownik[Pracownik].ToList().Where(x => x.WFWorkflow.IsClosed == false).ToList().Any())
                 return StartWf("K0019");
             else
                 return new MessageBoxInformation(Strings.Ver_MessageCaption, Strings.Ver_Kwestionariusz);
