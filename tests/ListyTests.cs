@@ -1,0 +1,122 @@
+using Soneta.Business;
+using Soneta.Types;
+using Soneta.Web.Business;
+using dorbenor.kwestionariusze.Model;
+using Xunit;
+
+namespace dorbenor.kwestionariusze.UI.Tests
+{
+    /// <summary>
+    /// Office lists, their toolbar and remembered filters, and the portal lists.
+    /// </summary>
+    public class ListyTests
+    {
+        private readonly Dane dane = new Dane();
+        private readonly Date dzis = Date.Today;
+
+        [Fact]
+        public void OfficeListShowsTheToolbarPeriodForAllEmployeesOrThePickedOne()
+        {
+            var anny = dane.Dodaj(dane.Modul.Zaswiadczenia, dane.Anna, dzis);
+            var jana = dane.Dodaj(dane.Modul.Zaswiadczenia, dane.Jan, dzis);
+            var dawny = dane.Dodaj(dane.Modul.Zaswiadczenia, dane.Anna, dzis.AddMonths(-12));
+            var lista = new ZaswiadczenieViewInfo();
+            var kontekst = dane.Kontekst();
+
+            Assert.Equal(new Row[] { anny, jana }, lista.Open(kontekst));
+            Assert.True(lista.SetToolbar(kontekst, "Okres", FromTo.Year(dzis.Year - 1)));
+            Assert.Equal(new Row[] { dawny }, lista.Open(kontekst));
+            lista.SetToolbar(kontekst, "Okres", FromTo.All);
+            Assert.True(lista.SetToolbar(kontekst, "Pracownik", dane.Jan));
+            Assert.Equal(new Row[] { jana }, lista.Open(kontekst));
+        }
+
+        [Fact]
+        public void OswiadczePrzychodToolbarPeriodBindsAndFilters()
+        {
+            var dawny = dane.Dodaj(dane.Modul.OswiadPrzychod, dane.Anna, dzis.AddMonths(-12));
+            dane.Dodaj(dane.Modul.OswiadPrzychod, dane.Anna, dzis);
+            var lista = new OswiadczePrzychodViewInfo();
+            var kontekst = dane.Kontekst();
+            lista.Open(kontekst);
+
+            Assert.True(lista.SetToolbar(kontekst, "Okres", FromTo.Year(dzis.Year - 1)));
+            Assert.Equal(new Row[] { dawny }, lista.Open(kontekst));
+        }
+
+        [Fact]
+        public void ListWithItsOwnParamsBindsTheToolbarThroughTheBaseParamsType()
+        {
+            dane.Dodaj(dane.Modul.ZgodyWysylkiDekl, dane.Anna, dzis);
+            var jana = dane.Dodaj(dane.Modul.ZgodyWysylkiDekl, dane.Jan, dzis);
+            var lista = new ZgodaWysylkiDeklViewInfo();
+            var kontekst = dane.Kontekst();
+            lista.Open(kontekst);
+
+            Assert.True(lista.SetToolbar(kontekst, "Pracownik", dane.Jan));
+            Assert.Equal(new Row[] { jana }, lista.Open(kontekst));
+        }
+
+        [Fact]
+        public void SentDeklaracjaWithAnEmptyPeriodListsEveryDate()
+        {
+            var stara = new SentDeklaracja { Pracownik = dane.Anna, Data = new Date(2001, 2, 3) };
+            var nowa = new SentDeklaracja { Pracownik = dane.Jan, Data = dzis };
+            dane.Modul.SentDeklaracje.AddRow(nowa);
+            dane.Modul.SentDeklaracje.AddRow(stara);
+            var lista = new SentDeklaracjaViewInfo();
+            var kontekst = dane.Kontekst();
+
+            Assert.Equal(new Row[] { nowa }, lista.Open(kontekst));
+            lista.SetToolbar(kontekst, "Okres", FromTo.Empty);
+            Assert.Equal(new Row[] { stara, nowa }, lista.Open(kontekst));
+        }
+
+        [Fact]
+        public void ViewParamsStartAtTheCurrentMonthAndSaveAToolbarChangeForTheLogin()
+        {
+            var kontekst = dane.Kontekst();
+            var lista = new KosztPrzychodViewInfo();
+            lista.Open(kontekst);
+            kontekst.Get(out KwestionariuszViewParams pars);
+
+            Assert.Equal((FromTo)dzis.ToYearMonth(), pars.Okres);
+            Assert.Null(pars.Pracownik);
+            lista.SetToolbar(kontekst, "Pracownik", dane.Jan);
+            lista.SetToolbar(kontekst, "Okres", FromTo.Year(2020));
+            Assert.Equal(dane.Jan, dane.Login.Load(pars, "KwestionariuszViewParams", "Pracownik"));
+            Assert.Equal(FromTo.Year(2020), dane.Login.Load(pars, "KwestionariuszViewParams", "Okres"));
+        }
+
+        [Fact]
+        public void NetParamsStartFromTheContextsActualDate()
+        {
+            var kontekst = dane.Kontekst();
+            kontekst.Set(new ActualDate(new Date(2020, 5, 6)));
+
+            Assert.Equal(FromTo.Year(2020), new KwestionariuszNetParams(kontekst).Okres);
+        }
+
+        [Fact]
+        public void PortalListIsVisibleOnlyForAWebUserHostedByAnEmployee()
+        {
+            Assert.True(PracownikNetZaswiadczenieViewInfo.IsVisible(dane.Kontekst()));
+            dane.Login.WebUserInstance = new WebUser(dane.Operator("operator"));
+            Assert.False(PracownikNetZaswiadczenieViewInfo.IsVisible(dane.Kontekst()));
+        }
+
+        [Fact]
+        public void PortalListShowsOnlyTheSignedInEmployeesFormsOfThePeriodReadOnly()
+        {
+            var anny = dane.Dodaj(dane.Modul.ZmianyDanych, dane.Anna, dzis);
+            dane.Dodaj(dane.Modul.ZmianyDanych, dane.Anna, dzis.AddMonths(-12));
+            dane.Dodaj(dane.Modul.ZmianyDanych, dane.Jan, dzis);
+
+            var view = new PracownikNetZmianaDanychViewInfo().Open(dane.Kontekst());
+
+            Assert.Equal(new Row[] { anny }, view);
+            Assert.False(view.AllowNew);
+            Assert.False(view.AllowRemove);
+        }
+    }
+}
