@@ -234,7 +234,6 @@ namespace Soneta.Business
         public bool AllowNew { get; set; } = true;
         public bool AllowRemove { get; set; } = true;
         public int Count => rows.Count;
-        public Row this[int index] => rows[index];
 
         public IEnumerator<Row> GetEnumerator() => rows.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

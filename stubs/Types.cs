@@ -17,7 +17,6 @@ namespace Soneta.Types
         public static Date Today => new Date(DateTime.Today);
 
         public int Year => value.Year;
-        public int Month => value.Month;
 
         internal Date AddDays(int days) => new Date(value.AddDays(days));
         public Date AddMonths(int months) => new Date(value.AddMonths(months));
