@@ -20,7 +20,7 @@ public class KwestionariuszNetParams : KadryNetParams
         set
         {
             Context[typeof(FromTo)] = value;
-            // Every assignment is persisted, including the one made in the constructor.
+            // Every assignment is persisted.
             Save();
         }
     }
@@ -29,8 +29,8 @@ public class KwestionariuszNetParams : KadryNetParams
     {
         // Starts from the context's working date if one is set, otherwise today.
         var date = Context.Contains(typeof(ActualDate)) ? ((ActualDate) Context[typeof(ActualDate)]).Actual : Date.Today;
-        // The setter saves here, so the full year is stored before Load reads the setting back.
-        Okres = FromTo.Year(date.Year);
+        // Set unsaved: Load then puts in what this login saved before, or the current month.
+        SetContext(typeof(FromTo), FromTo.Year(date.Year));
         Load();
     }
 

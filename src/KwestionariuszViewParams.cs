@@ -37,10 +37,10 @@ public class KwestionariuszViewParams : ContextBase
 
     public KwestionariuszViewParams(Context context) : base(context)
     {
-        // Each setter saves, so these defaults (the current month and no employee) are written
-        // before Load reads the settings back.
-        Okres = (FromTo) Date.Today.ToYearMonth();
-        Pracownik = null;
+        // The defaults (the current month and no employee) go into the context unsaved, so Load
+        // brings back what this login saved before.
+        SetContext(typeof(FromTo), (FromTo) Date.Today.ToYearMonth());
+        SetContext(typeof(Pracownik), null);
         Load();
     }
     

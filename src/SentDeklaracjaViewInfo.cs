@@ -56,8 +56,8 @@ namespace dorbenor.kwestionariusze.UI
       {
         // Defaults are the current month and all employees. Load then runs last, so any stored
         // values replace these defaults.
-        Okres = (FromTo)Date.Today.ToYearMonth();
-        Pracownik = null;
+        SetContext(typeof(FromTo), (FromTo)Date.Today.ToYearMonth());
+        SetContext(typeof(Soneta.Kadry.Pracownik), null);
         Load();
       }
     }

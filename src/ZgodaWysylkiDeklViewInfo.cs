@@ -61,8 +61,8 @@ namespace dorbenor.kwestionariusze.UI
 			{
 				// Converts today into its whole month. For example, any day in March gives 1 to 31
 				// March.
-				this.Okres = (Soneta.Types.FromTo)Soneta.Types.Date.Today.ToYearMonth();
-				this.Pracownik = (Pracownik) null;
+				this.SetContext(typeof(Soneta.Types.FromTo), (Soneta.Types.FromTo)Soneta.Types.Date.Today.ToYearMonth());
+				this.SetContext(typeof(Pracownik), (Pracownik) null);
 				// Load runs after the defaults are set, so anything it assigns takes precedence
 				// over them.
 				this.Load();

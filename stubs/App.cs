@@ -17,7 +17,9 @@ namespace Soneta.Business.App
 
         public Session CreateSession(bool readOnly, bool config) => new Session(this);
 
-        public object Load(object owner, string key, string name) => Load(owner, key, name, null);
+        /// <summary>The value stored under key and name, else the owner's current value of property name.</summary>
+        public object Load(object owner, string key, string name)
+            => Load(owner, key, name, owner.GetType().GetProperty(name).GetValue(owner));
 
         /// <summary>The value stored under key and name, else the default.</summary>
         public object Load(object owner, string key, string name, object defaultValue)

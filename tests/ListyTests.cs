@@ -73,28 +73,33 @@ namespace dorbenor.kwestionariusze.UI.Tests
         }
 
         [Fact]
-        public void ViewParamsStartAtTheCurrentMonthAndSaveAToolbarChangeForTheLogin()
+        public void OfficeListsStartAtTheCurrentMonthAndBringBackTheLoginsToolbarChoice()
         {
-            var kontekst = dane.Kontekst();
+            var dzisiejszy = dane.Dodaj(dane.Modul.KosztyPrzychod, dane.Anna, dzis);
+            var dawny = dane.Dodaj(dane.Modul.KosztyPrzychod, dane.Jan, new Date(2020, 5, 6));
+            var zgoda = dane.Dodaj(dane.Modul.ZgodyWysylkiDekl, dane.Jan, new Date(2020, 5, 6));
             var lista = new KosztPrzychodViewInfo();
-            lista.Open(kontekst);
-            kontekst.Get(out KwestionariuszViewParams pars);
+            var kontekst = dane.Kontekst();
 
-            Assert.Equal((FromTo)dzis.ToYearMonth(), pars.Okres);
-            Assert.Null(pars.Pracownik);
+            Assert.Equal(new Row[] { dzisiejszy }, lista.Open(kontekst));
             lista.SetToolbar(kontekst, "Pracownik", dane.Jan);
             lista.SetToolbar(kontekst, "Okres", FromTo.Year(2020));
-            Assert.Equal(dane.Jan, dane.Login.Load(pars, "KwestionariuszViewParams", "Pracownik"));
-            Assert.Equal(FromTo.Year(2020), dane.Login.Load(pars, "KwestionariuszViewParams", "Okres"));
+            Assert.Equal(new Row[] { dawny }, new KosztPrzychodViewInfo().Open(dane.Kontekst()));
+            // WParams sets its own defaults after the base has loaded; the login's choice still wins.
+            Assert.Equal(new Row[] { zgoda }, new ZgodaWysylkiDeklViewInfo().Open(dane.Kontekst()));
         }
 
         [Fact]
-        public void NetParamsStartFromTheContextsActualDate()
+        public void PortalListStartsAtTheCurrentMonthAndBringsBackTheLoginsPeriod()
         {
+            var dzisiejszy = dane.Dodaj(dane.Modul.ZmianyDanych, dane.Anna, dzis);
+            var dawny = dane.Dodaj(dane.Modul.ZmianyDanych, dane.Anna, new Date(2020, 5, 6));
             var kontekst = dane.Kontekst();
-            kontekst.Set(new ActualDate(new Date(2020, 5, 6)));
 
-            Assert.Equal(FromTo.Year(2020), new KwestionariuszNetParams(kontekst).Okres);
+            Assert.Equal(new Row[] { dzisiejszy }, new PracownikNetZmianaDanychViewInfo().Open(kontekst));
+            kontekst.Get(out KwestionariuszNetParams pars);
+            pars.Okres = FromTo.Year(2020);
+            Assert.Equal(new Row[] { dawny }, new PracownikNetZmianaDanychViewInfo().Open(dane.Kontekst()));
         }
 
         [Fact]
