@@ -27,10 +27,7 @@ public class KwestionariuszNetParams : KadryNetParams
 
     public KwestionariuszNetParams(Context context) : base(context)
     {
-        // Starts from the context's working date if one is set, otherwise today.
-        var date = Context.Contains(typeof(ActualDate)) ? ((ActualDate) Context[typeof(ActualDate)]).Actual : Date.Today;
-        // Set unsaved: Load then puts in what this login saved before, or the current month.
-        SetContext(typeof(FromTo), FromTo.Year(date.Year));
+        // Load puts in what this login saved before, or the current month.
         Load();
     }
 

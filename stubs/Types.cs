@@ -80,14 +80,6 @@ namespace Soneta.Types
         public static bool operator !=(FromTo a, FromTo b) => !a.Equals(b);
     }
 
-    /// <summary>The working date that a context carries.</summary>
-    public class ActualDate
-    {
-        public ActualDate(Date actual) { Actual = actual; }
-
-        public Date Actual { get; }
-    }
-
     /// <summary>The caption that the UI shows for a member.</summary>
     [AttributeUsage(AttributeTargets.All)]
     public class CaptionAttribute : Attribute
