@@ -31,6 +31,35 @@ namespace dorbenor.kwestionariusze.UI.Tests
             Assert.Equal(new Row[] { jana }, lista.Open(kontekst));
         }
 
+        [Theory]
+        [InlineData(typeof(DeklaracjaOpiekiViewInfo), nameof(KwestionariuszModuleModule.DeklaracjeOpieki))]
+        [InlineData(typeof(KosztPrzychodViewInfo), nameof(KwestionariuszModuleModule.KosztyPrzychod))]
+        [InlineData(typeof(NowyPracownikViewInfo), nameof(KwestionariuszModuleModule.NowyPrac))]
+        [InlineData(typeof(NowyRachunekViewInfo), nameof(KwestionariuszModuleModule.NowyRach))]
+        [InlineData(typeof(OswiadczePrzychodViewInfo), nameof(KwestionariuszModuleModule.OswiadPrzychod))]
+        [InlineData(typeof(OswiadczeniePIT2ViewInfo), nameof(KwestionariuszModuleModule.OswiadczPIT2))]
+        [InlineData(typeof(OswiadczenieZlecViewInfo), nameof(KwestionariuszModuleModule.OswiadczeniaZlec))]
+        [InlineData(typeof(TypRozliczenieViewInfo), nameof(KwestionariuszModuleModule.TypRozliczenia))]
+        [InlineData(typeof(UprawnieniaRodzViewInfo), nameof(KwestionariuszModuleModule.UprawnieRodz))]
+        [InlineData(typeof(WyrejestrRodzinyViewInfo), nameof(KwestionariuszModuleModule.WyrejestrRodz))]
+        [InlineData(typeof(ZaswiadczZatPrzyViewInfo), nameof(KwestionariuszModuleModule.ZaswiadZatPrzy))]
+        [InlineData(typeof(ZaswiadczenieViewInfo), nameof(KwestionariuszModuleModule.Zaswiadczenia))]
+        [InlineData(typeof(ZaswiadczenieZatViewInfo), nameof(KwestionariuszModuleModule.ZaswiadczeniaZat))]
+        [InlineData(typeof(ZgloszenieRodzinyViewInfo), nameof(KwestionariuszModuleModule.ZgloszeniaRodz))]
+        [InlineData(typeof(ZmianaDanychViewInfo), nameof(KwestionariuszModuleModule.ZmianyDanych))]
+        [InlineData(typeof(ZmianaRachunkuViewInfo), nameof(KwestionariuszModuleModule.ZmianyRachunku))]
+        public void EveryOfficeListBuildsTheViewOfItsOwnForms(System.Type lista, string tabela)
+        {
+            var table = (Table)typeof(KwestionariuszModuleModule).GetProperty(tabela).GetValue(dane.Modul);
+            var row = (Kwestionariusz)System.Activator.CreateInstance(table.GetType().GetGenericArguments()[0]);
+            row.Pracownik = dane.Anna;
+            row.Data = dzis;
+            row.WFWorkflow = dane.Workflow();
+            table.AddRow(row);
+
+            Assert.Equal(new Row[] { row }, ((ViewInfo)System.Activator.CreateInstance(lista)).Open(dane.Kontekst()));
+        }
+
         [Fact]
         public void OswiadczePrzychodToolbarPeriodBindsAndFilters()
         {
