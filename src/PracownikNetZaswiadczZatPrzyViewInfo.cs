@@ -30,7 +30,7 @@ namespace dorbenor.kwestionariusze.UI
 			// The base setup runs first. TryAdd builds new params only if none exist, so earlier
 			// settings survive.
 			this.KadryNetViewInfo_InitContext(sender, args);
-			args.Context.TryAdd<KwestionariuszNetParams>((Func<KwestionariuszNetParams>) (() => new KwestionariuszNetParams(args.Context)));
+			args.Context.TryAdd<KwestionariuszNetParams>(() => new KwestionariuszNetParams(args.Context));
 		}
 		
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -39,7 +39,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszNetParams ctx;
 			// When the params are missing, no view is produced.
 			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = (View) this.ViewCreate(ctx);
+			args.View = this.ViewCreate(ctx);
 			// The list stays read-only for adding and deleting rows.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;
@@ -50,7 +50,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Only rows whose Data is inside the chosen period pass the filter.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// The filter uses PracownikPodstawowy, so only the logged-in employee's rows appear,
 			// whatever the params hold.
 			return instance.ZaswiadZatPrzy.WgPracownik[this.PracownikPodstawowy][rowCondition].CreateView();

@@ -31,7 +31,7 @@ namespace dorbenor.kwestionariusze.UI
 			// The base context is set up first. TryAdd creates the params only when the context
 			// has none, so an existing instance and its period are kept.
 			this.KadryNetViewInfo_InitContext(sender, args);
-			args.Context.TryAdd<KwestionariuszNetParams>((Func<KwestionariuszNetParams>) (() => new KwestionariuszNetParams(args.Context)));
+			args.Context.TryAdd<KwestionariuszNetParams>(() => new KwestionariuszNetParams(args.Context));
 		}
 		
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -40,7 +40,7 @@ namespace dorbenor.kwestionariusze.UI
 			this.KadryNetViewInfo_CreateView(sender, args);
 			KwestionariuszNetParams ctx;
 			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = (View) this.ViewCreate(ctx);
+			args.View = this.ViewCreate(ctx);
 			// Employees may browse these rows here but cannot add or delete them.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;
@@ -51,7 +51,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Only rows whose Data lies in the selected period are kept.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// Rows are keyed by PracownikPodstawowy rather than by a params field, so the list
 			// always covers only the logged-in employee.
 			return instance.ZaswiadczeniaZat.WgPracownik[this.PracownikPodstawowy][rowCondition].CreateView();

@@ -30,7 +30,7 @@ namespace dorbenor.kwestionariusze.UI
 			// The base context is prepared first. TryAdd leaves any params that are already
 			// present untouched.
 			this.KadryNetViewInfo_InitContext(sender, args);
-			args.Context.TryAdd<KwestionariuszNetParams>((Func<KwestionariuszNetParams>) (() => new KwestionariuszNetParams(args.Context)));
+			args.Context.TryAdd<KwestionariuszNetParams>(() => new KwestionariuszNetParams(args.Context));
 		}
 		
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -39,7 +39,7 @@ namespace dorbenor.kwestionariusze.UI
 			// If there are no params, the view stays unset.
 			KwestionariuszNetParams ctx;
 			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = (View) this.ViewCreate(ctx);
+			args.View = this.ViewCreate(ctx);
 			// Employees can view these rows but cannot create or delete them here.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;
@@ -50,7 +50,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Keeps only rows whose Data lies within Okres.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// Rows are tied to PracownikPodstawowy, so each employee sees only their own
 			// registrations.
 			return instance.ZgloszeniaRodz.WgPracownik[this.PracownikPodstawowy][rowCondition].CreateView();

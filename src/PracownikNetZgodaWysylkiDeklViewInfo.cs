@@ -30,7 +30,7 @@ namespace dorbenor.kwestionariusze.UI
 			// The base setup runs first. TryAdd creates params only when none exist, so a
 			// previously set period is kept.
 			this.KadryNetViewInfo_InitContext(sender, args);
-			args.Context.TryAdd<KwestionariuszNetParams>((Func<KwestionariuszNetParams>) (() => new KwestionariuszNetParams(args.Context)));
+			args.Context.TryAdd<KwestionariuszNetParams>(() => new KwestionariuszNetParams(args.Context));
 		}
 		
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -39,7 +39,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszNetParams ctx;
 			// Missing params mean no view is set.
 			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = (View) this.ViewCreate(ctx);
+			args.View = this.ViewCreate(ctx);
 			// Employees cannot add or remove consents from this list.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;
@@ -50,7 +50,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Only rows whose Data lies in the chosen period are kept.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// Rows are keyed by PracownikPodstawowy, so only the logged-in employee's consents are
 			// listed.
 			return instance.ZgodyWysylkiDekl.WgPracownik[this.PracownikPodstawowy][rowCondition].CreateView();

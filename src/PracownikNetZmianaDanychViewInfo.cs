@@ -29,7 +29,7 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			// The base context is set up first. TryAdd keeps any params that already exist.
 			this.KadryNetViewInfo_InitContext(sender, args);
-			args.Context.TryAdd<KwestionariuszNetParams>((Func<KwestionariuszNetParams>) (() => new KwestionariuszNetParams(args.Context)));
+			args.Context.TryAdd<KwestionariuszNetParams>(() => new KwestionariuszNetParams(args.Context));
 		}
 		
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -38,7 +38,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszNetParams ctx;
 			// If the params are missing, the view is not created.
 			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = (View) this.ViewCreate(ctx);
+			args.View = this.ViewCreate(ctx);
 			// Employees may view these requests but cannot add or delete them here.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;
@@ -49,7 +49,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Limits the rows to those whose Data is within Okres.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// The filter uses PracownikPodstawowy, so only the logged-in employee's own requests
 			// appear.
 			return instance.ZmianyDanych.WgPracownik[this.PracownikPodstawowy][rowCondition].CreateView();

@@ -29,7 +29,7 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			// The base setup runs first. TryAdd does not replace params that already exist.
 			this.KadryNetViewInfo_InitContext(sender, args);
-			args.Context.TryAdd<KwestionariuszNetParams>((Func<KwestionariuszNetParams>) (() => new KwestionariuszNetParams(args.Context)));
+			args.Context.TryAdd<KwestionariuszNetParams>(() => new KwestionariuszNetParams(args.Context));
 		}
 		
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -38,7 +38,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszNetParams ctx;
 			// Without params, no view is set.
 			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = (View) this.ViewCreate(ctx);
+			args.View = this.ViewCreate(ctx);
 			// Employees cannot create or remove these requests from this list.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;
@@ -49,7 +49,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Keeps only rows whose Data lies in the chosen period.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// Rows are tied to PracownikPodstawowy, so only the logged-in employee's requests are
 			// shown.
 			return instance.ZmianyRachunku.WgPracownik[this.PracownikPodstawowy][rowCondition].CreateView();

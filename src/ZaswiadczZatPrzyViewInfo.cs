@@ -44,7 +44,7 @@ namespace dorbenor.kwestionariusze.UI
             KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
             RowCondition rowCondition = RowCondition.Empty;
             // Rows are limited to those whose Data falls within the selected period.
-            rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+            rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
             // When no employee is picked, the rows of all employees in the period are shown.
             if (pars.Pracownik == null)
                 return instance.ZaswiadZatPrzy.WgWFWorkflow[rowCondition].CreateView();

@@ -45,7 +45,7 @@ namespace dorbenor.kwestionariusze.UI
             KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
             RowCondition rowCondition = RowCondition.Empty;
             // Rows are limited to those whose Data falls within Okres.
-            rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+            rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
             // A null Pracownik means no employee filter, so every employee's rows in the period
             // are listed.
             if (pars.Pracownik == null)

@@ -27,7 +27,7 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			// Any existing params are reused, which keeps the selections already made.
 			if (!args.Context.Contains(typeof (KwestionariuszViewParams)))
-				args.Context.Set((object) new KwestionariuszViewParams(args.Context));
+				args.Context.Set(new KwestionariuszViewParams(args.Context));
 		}
 
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -42,7 +42,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Only rows whose Data falls in the period are kept.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// A null Pracownik lists the registrations of every employee in the period.
 			if (pars.Pracownik == null)
 				return instance.ZgloszeniaRodz.WgWFWorkflow[rowCondition].CreateView();

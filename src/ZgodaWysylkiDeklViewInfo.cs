@@ -30,7 +30,7 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			// WParams is created only if absent, so the user's earlier choices survive.
 			if (!args.Context.Contains(typeof (ZgodaWysylkiDeklViewInfo.WParams)))
-				args.Context.Set((object) new ZgodaWysylkiDeklViewInfo.WParams(args.Context));
+				args.Context.Set(new ZgodaWysylkiDeklViewInfo.WParams(args.Context));
 		}
 
 		private void ZgodaWysylkiDeklViewInfo_CreateView(object sender, CreateViewEventArgs args)
@@ -44,7 +44,7 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// A null Pracownik shows all employees' consents for the period.
 			if (pars.Pracownik == null)
 				return instance.ZgodyWysylkiDekl.WgWFWorkflow[rowCondition].CreateView();
@@ -62,7 +62,7 @@ namespace dorbenor.kwestionariusze.UI
 				// Converts today into its whole month. For example, any day in March gives 1 to 31
 				// March.
 				this.SetContext(typeof(Soneta.Types.FromTo), (Soneta.Types.FromTo)Soneta.Types.Date.Today.ToYearMonth());
-				this.SetContext(typeof(Pracownik), (Pracownik) null);
+				this.SetContext(typeof(Pracownik), null);
 				// Load runs after the defaults are set, so anything it assigns takes precedence
 				// over them.
 				this.Load();

@@ -27,7 +27,7 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			// Existing params are reused so the selections already made are kept.
 			if (!args.Context.Contains(typeof (KwestionariuszViewParams)))
-				args.Context.Set((object) new KwestionariuszViewParams(args.Context));
+				args.Context.Set(new KwestionariuszViewParams(args.Context));
 		}
 
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -42,7 +42,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Only rows whose Data falls in the period are kept.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// With no employee picked, requests from all employees in the period are listed.
 			if (pars.Pracownik == null)
 				return instance.ZmianyDanych.WgWFWorkflow[rowCondition].CreateView();

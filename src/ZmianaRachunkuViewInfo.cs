@@ -27,7 +27,7 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			// Params are created only when absent, so earlier selections persist.
 			if (!args.Context.Contains(typeof (KwestionariuszViewParams)))
-				args.Context.Set((object) new KwestionariuszViewParams(args.Context));
+				args.Context.Set(new KwestionariuszViewParams(args.Context));
 		}
 
 		private void CreateView(object sender, CreateViewEventArgs args)
@@ -42,7 +42,7 @@ namespace dorbenor.kwestionariusze.UI
 			KwestionariuszModuleModule instance = KwestionariuszModuleModule.GetInstance(pars.Session);
 			RowCondition rowCondition = RowCondition.Empty;
 			// Only rows whose Data falls within the selected period are kept.
-			rowCondition &= (RowCondition) new FieldCondition.Contain("Data", pars.Okres);
+			rowCondition &= new FieldCondition.Contain("Data", pars.Okres);
 			// A null Pracownik lists every employee's requests in the period.
 			if (pars.Pracownik == null)
 				return instance.ZmianyRachunku.WgWFWorkflow[rowCondition].CreateView();

@@ -38,13 +38,13 @@ namespace dorbenor.kwestionariusze.UI.Extender
                 // calls reuse it even if the login changes.
                 if (this.pracownik != null)
                     return this.pracownik;
-                KadryModule instance = KadryModule.GetInstance((ISessionable)this.Session);
+                KadryModule instance = KadryModule.GetInstance(this.Session);
                 IWebUser webUserInstance = this.Session.Login.WebUserInstance;
                 // Only a web user whose host row is a Pracownik resolves to an employee. Any other
                 // login leaves this null, and every member that dereferences Pracownik will then
                 // throw.
                 if (webUserInstance != null && typeof(Pracownik).IsAssignableFrom(webUserInstance.HostType))
-                    this.pracownik = instance.Pracownicy[((IRow)webUserInstance.Host).ID];
+                    this.pracownik = instance.Pracownicy[webUserInstance.Host.ID];
                 return this.pracownik;
             }
         }
@@ -123,7 +123,7 @@ namespace dorbenor.kwestionariusze.UI.Extender
             // The definition row is loaded again through the nested session, because rows from the
             // outer session cannot be used in the new context. No source row is passed, so the
             // process starts without a parent document.
-            return (object)TaskDefinitionExtender.StartProcessUI(((WFDefinition)nestedSession[(GuidedRow)definicja]).GetStartPoint(), (Row)null, context);
+            return TaskDefinitionExtender.StartProcessUI(((WFDefinition)nestedSession[definicja]).GetStartPoint(), null, context);
         }
         #endregion
         #region GetNazwaNaKafluBySymbol(string symbol)
@@ -330,12 +330,12 @@ namespace dorbenor.kwestionariusze.UI.Extender
         {
             // Limits are matched by the exact definition name, so renaming the limit definition
             // makes this count zero and lets the declaration start.
-            RowCondition cond1 = new FieldCondition.Equal("Definicja.Nazwa", (object)"Opieka nad zdrowym dzieckiem (dni)");
+            RowCondition cond1 = new FieldCondition.Equal("Definicja.Nazwa", "Opieka nad zdrowym dzieckiem (dni)");
             // A limit counts when its period ends in the current calendar year and has already
             // begun. For example, a limit running from 1 January to 31 December counts from 1
             // January onward, while one starting next month does not count yet.
             int iloscOpiekDni = Pracownik.Limity[cond1].Cast<LimitNieobecnosci>().Where(l => l.Okres.To.Year == Date.Today.Year && l.Okres.From <= Date.Today).Count();
-            RowCondition cond2 = new FieldCondition.Equal("Definicja.Nazwa", (object)"Opieka nad zdrowym dzieckiem (godz.)");
+            RowCondition cond2 = new FieldCondition.Equal("Definicja.Nazwa", "Opieka nad zdrowym dzieckiem (godz.)");
             int iloscOpiekGodz = Pracownik.Limity[cond2].Cast<LimitNieobecnosci>().Where(l => l.Okres.To.Year == Date.Today.Year && l.Okres.From <= Date.Today).Count();
 
             // The open-request check comes before the limit check, so an employee with both an
