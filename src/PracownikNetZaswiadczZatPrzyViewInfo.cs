@@ -36,10 +36,10 @@ namespace dorbenor.kwestionariusze.UI
 		private void CreateView(object sender, CreateViewEventArgs args)
 		{
 			this.KadryNetViewInfo_CreateView(sender, args);
-			KwestionariuszNetParams ctx;
+			KwestionariuszNetParams pars;
 			// When the params are missing, no view is produced.
-			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			if (!args.Context.Get<KwestionariuszNetParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 			// The list stays read-only for adding and deleting rows.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;

@@ -38,9 +38,9 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			// If no params are in the context, the method returns and leaves the view unset.
 			this.KadryNetViewInfo_CreateView(sender, args);
-			KwestionariuszNetParams ctx;
-			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			KwestionariuszNetParams pars;
+			if (!args.Context.Get<KwestionariuszNetParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 			// Employees may browse these rows here but cannot add or delete them.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;

@@ -37,9 +37,9 @@ namespace dorbenor.kwestionariusze.UI
 		{
 			this.KadryNetViewInfo_CreateView(sender, args);
 			// If there are no params, the view stays unset.
-			KwestionariuszNetParams ctx;
-			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			KwestionariuszNetParams pars;
+			if (!args.Context.Get<KwestionariuszNetParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 			// Employees can view these rows but cannot create or delete them here.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;

@@ -36,10 +36,10 @@ namespace dorbenor.kwestionariusze.UI
 		private void CreateView(object sender, CreateViewEventArgs args)
 		{
 			this.KadryNetViewInfo_CreateView(sender, args);
-			KwestionariuszNetParams ctx;
+			KwestionariuszNetParams pars;
 			// Missing params mean no view is set.
-			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			if (!args.Context.Get<KwestionariuszNetParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 			// Employees cannot add or remove consents from this list.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;

@@ -35,10 +35,10 @@ namespace dorbenor.kwestionariusze.UI
 		private void CreateView(object sender, CreateViewEventArgs args)
 		{
 			this.KadryNetViewInfo_CreateView(sender, args);
-			KwestionariuszNetParams ctx;
+			KwestionariuszNetParams pars;
 			// If the params are missing, the view is not created.
-			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			if (!args.Context.Get<KwestionariuszNetParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 			// Employees may view these requests but cannot add or delete them here.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;

@@ -35,10 +35,10 @@ namespace dorbenor.kwestionariusze.UI
 		private void CreateView(object sender, CreateViewEventArgs args)
 		{
 			this.KadryNetViewInfo_CreateView(sender, args);
-			KwestionariuszNetParams ctx;
+			KwestionariuszNetParams pars;
 			// Without params, no view is set.
-			if (!args.Context.Get<KwestionariuszNetParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			if (!args.Context.Get<KwestionariuszNetParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 			// Employees cannot create or remove these requests from this list.
 			args.View.AllowNew = false;
 			args.View.AllowRemove = false;

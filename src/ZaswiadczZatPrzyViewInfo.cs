@@ -33,10 +33,10 @@ namespace dorbenor.kwestionariusze.UI
 
         private void CreateView(object sender, CreateViewEventArgs args)
         {
-            KwestionariuszViewParams ctx;
+            KwestionariuszViewParams pars;
             // If the params cannot be found, no view is created.
-            if (!args.Context.Get<KwestionariuszViewParams>(out ctx)) return;
-            args.View = this.ViewCreate(ctx);
+            if (!args.Context.Get<KwestionariuszViewParams>(out pars)) return;
+            args.View = this.ViewCreate(pars);
         }
 
         protected View ViewCreate(KwestionariuszViewParams pars)

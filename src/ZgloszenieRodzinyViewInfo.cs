@@ -32,9 +32,9 @@ namespace dorbenor.kwestionariusze.UI
 
 		private void CreateView(object sender, CreateViewEventArgs args)
 		{
-			KwestionariuszViewParams ctx;
-			if (!args.Context.Get<KwestionariuszViewParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			KwestionariuszViewParams pars;
+			if (!args.Context.Get<KwestionariuszViewParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 		}
 
 		protected View ViewCreate(KwestionariuszViewParams pars)

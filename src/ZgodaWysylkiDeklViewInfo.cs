@@ -35,9 +35,9 @@ namespace dorbenor.kwestionariusze.UI
 
 		private void ZgodaWysylkiDeklViewInfo_CreateView(object sender, CreateViewEventArgs args)
 		{
-			ZgodaWysylkiDeklViewInfo.WParams ctx;
-			if (!args.Context.Get<ZgodaWysylkiDeklViewInfo.WParams>(out ctx)) return;
-			args.View = this.ViewCreate(ctx);
+			ZgodaWysylkiDeklViewInfo.WParams pars;
+			if (!args.Context.Get<ZgodaWysylkiDeklViewInfo.WParams>(out pars)) return;
+			args.View = this.ViewCreate(pars);
 		}
 
 		protected View ViewCreate(ZgodaWysylkiDeklViewInfo.WParams pars)

@@ -20,10 +20,10 @@ namespace dorbenor.kwestionariusze.UI.Extender
             ViewInfo wi = new ViewInfo();
             wi.CreateView += delegate (object sender, CreateViewEventArgs args)
             {
-                var i = KwestionariuszModuleModule.GetInstance(Session);
+                var module = KwestionariuszModuleModule.GetInstance(Session);
                 // Deferred until the view is created. It lists sent declarations for the employee
                 // behind the PracHistoria in context at that moment.
-                args.View = i.SentDeklaracje.WgPracownik[PracHistoria.Pracownik].CreateView();
+                args.View = module.SentDeklaracje.WgPracownik[PracHistoria.Pracownik].CreateView();
             };
             return wi;
         }

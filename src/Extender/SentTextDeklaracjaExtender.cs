@@ -22,8 +22,8 @@ namespace dorbenor.kwestionariusze.UI.Extender
                 ViewInfo wi = new ViewInfo();
                 wi.CreateView += delegate (object sender, CreateViewEventArgs args)
                 {
-                    var i = KwestionariuszModuleModule.GetInstance(Session);
-                    args.View = i.SentTextDekla.WgSentDeklaracja[SentDeklaracja].CreateView();
+                    var module = KwestionariuszModuleModule.GetInstance(Session);
+                    args.View = module.SentTextDekla.WgSentDeklaracja[SentDeklaracja].CreateView();
                 };
                 return wi;
             }

@@ -20,10 +20,10 @@ namespace dorbenor.kwestionariusze.UI.Extender
             ViewInfo wi = new ViewInfo();
             wi.CreateView += delegate (object sender, CreateViewEventArgs args)
             {
-                var i = KwestionariuszModuleModule.GetInstance(Session);
+                var module = KwestionariuszModuleModule.GetInstance(Session);
                 // Runs when the view is created, not when View() is called. It lists certificates
                 // for the employee of the PracHistoria in context at that moment.
-                args.View = i.ZaswiadZatPrzy.WgPracownik[PracHistoria.Pracownik].CreateView();
+                args.View = module.ZaswiadZatPrzy.WgPracownik[PracHistoria.Pracownik].CreateView();
             };
             return wi;
         }
